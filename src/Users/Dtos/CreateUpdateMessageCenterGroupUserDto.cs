@@ -1,5 +1,4 @@
 using System;
-using Volo.Abp.Auditing;
 
 namespace Zalvotia.Ics.MessageCenter.Users.Dtos
 {
